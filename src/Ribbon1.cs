@@ -243,15 +243,15 @@ private void MsgUninstall() {
             o = RegistryUtils.ReadRegKey("UnPivotLookup");
             if (o == "1") UnPivotLookup.Checked = true;
 
-            // An empty SetColumns or CatName value falls back to "5" and "Category".
+            // An empty or missing SetColumns or CatName value falls back to "5" and "Category".
             // UnPivot_Click_1 writes these two boxes back under the same keys before each
             // un-split, so the last used values return on the next load.
             CollapseColumns.Text = RegistryUtils.ReadRegKey("SetColumns");
            
-            if (CollapseColumns.Text == "") CollapseColumns.Text = "5";
+            if (string.IsNullOrEmpty(CollapseColumns.Text)) CollapseColumns.Text = "5";
 
             CollapseName.Text = RegistryUtils.ReadRegKey("CatName");
-            if (CollapseName.Text == "") CollapseName.Text = "Category";
+            if (string.IsNullOrEmpty(CollapseName.Text)) CollapseName.Text = "Category";
 
              } catch {}
                  // Any registry exception above is swallowed, so the settings not yet read keep
