@@ -112,10 +112,12 @@ namespace Microsoft.Office.Tools.Ribbon
         public IList<RibbonControl> Items { get; private set; }
     }
 
+    /// <summary>A menu; in this stand-in it holds its items as a group does.</summary>
     public class RibbonMenu : RibbonGroup
     {
     }
 
+    /// <summary>A button with a menu; in this stand-in it holds its items as a group does.</summary>
     public class RibbonSplitButton : RibbonGroup
     {
     }
