@@ -213,11 +213,6 @@ namespace Microsoft.Office.Interop.Excel
     {
         private readonly List<Worksheet> sheets = new List<Worksheet>();
 
-        public int Count
-        {
-            get { return sheets.Count; }
-        }
-
         /// <summary>A sheet by its name or by its 1-based position; a missing one throws.</summary>
         public object this[object Index]
         {

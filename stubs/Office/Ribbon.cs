@@ -27,12 +27,6 @@ namespace Microsoft.Office.Tools.Ribbon
 
     public class RibbonControlEventArgs : EventArgs
     {
-        public RibbonControlEventArgs(RibbonControl control)
-        {
-            Control = control;
-        }
-
-        public RibbonControl Control { get; private set; }
     }
 
     /// <summary>The ribbon an add-in hands to Office; Office raises Load when it shows it.</summary>
@@ -88,7 +82,7 @@ namespace Microsoft.Office.Tools.Ribbon
         /// <summary>What Office does when the user clicks this control.</summary>
         public virtual void PerformClick()
         {
-            if (Click != null) Click(this, new RibbonControlEventArgs(this));
+            if (Click != null) Click(this, new RibbonControlEventArgs());
         }
     }
 
