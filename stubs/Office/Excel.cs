@@ -92,7 +92,7 @@ namespace Microsoft.Office.Interop.Excel
         internal void OnWorkbookOpen(Workbook book)
         {
             if (EnableEvents && WorkbookOpen != null) WorkbookOpen(book);
-            if (EnableEvents && WorkbookActivate != null) WorkbookActivate(book);
+            OnWorkbookActivate(book);
         }
 
         internal void OnWorkbookActivate(Workbook book)
