@@ -64,7 +64,7 @@ namespace EZSplit
     }
 
 /// <summary>
-/// Runs at the end of each refresh, after the blanket Enabled values written by SetButtons and
+/// Runs late in each refresh, after the blanket Enabled values written by SetButtons and
 /// SplitsEnabled, so isLite has the last word on SplitValSelect, SplitSheets and menu2; group3 and
 /// group6 are shown only while isLite is true.
 /// </summary>
@@ -428,15 +428,15 @@ private void MsgUninstall() {
             catch
             {
             }
+// SetLite reapplies the Lite gate first, group6 included, so that the UnPivot choice below is
+// the one the group keeps.
+SetLite();
 //Switch on Display Unpivot if in Sheet
-if (RegistryUtils.ReadRegKey("UnPivot") == "1") {
-// group6 follows the UnPivot value that UnSplitCheck_Click writes.
+if (RegistryUtils.ReadRegKey("UnPivot") == "1" && isLite) {
+// group6 follows the UnPivot value that UnSplitCheck_Click writes, inside the Lite gate.
 group6.Visible = true;
 }
 else group6.Visible = false;
-// SetLite writes group6.Visible again from isLite, and because it runs last, its value is the one
-// the group keeps.
-SetLite();
         }
         /// <summary>
         /// The workbook being closed is still counted, so a count below 2 means no other workbook
@@ -1265,7 +1265,7 @@ public void SetToolTips()
         }
  
         /// <summary>
-        /// A failure here is swallowed without a message, instead of going to MsgUninstall.
+        /// A failure goes to MsgUninstall, as in the other split folder handlers.
         /// </summary>
         private void DeleteFiles_Click(object sender, RibbonControlEventArgs e)
         {
@@ -1280,6 +1280,7 @@ public void SetToolTips()
             }
             catch
             {
+                MsgUninstall();
             }
             xApp.ScreenUpdating = true;
         }

@@ -32,6 +32,7 @@ namespace EZSplit.Tests
         {
             Set("EZSplit", "Trial", "12");
             Set("EZSplit", "O_0", "K-77");
+            Set("EZSplit", "UnPivot", "1");
             StartWith();
 
             Assert.Equal("EZ-SplitTrial", Ribbon.EZSplit.Label);
@@ -100,7 +101,6 @@ namespace EZSplit.Tests
         [InlineData("OnOffSubtotal", "xlsubsplit.xla!ToggleSubtotals")]
         [InlineData("ToggleTopBottom", "xlsubsplit.xla!ToggleUpDown")]
         [InlineData("Optimize", "xlsubsplit.xla!ResetOutlineLevelFilter")]
-        [InlineData("PopulateLookup", "ezsplitregister.xla!PopulateLookup")]
         [InlineData("OpenDemo", "ezsplitregister.xla!RunDemoEZSplit")]
         [InlineData("Video", "ezsplitregister.xla!EZSplitVideo")]
         [InlineData("WebPage", "ezsplitregister.xla!EZSplitWebPage")]
@@ -141,9 +141,10 @@ namespace EZSplit.Tests
         [Fact]
         public void UnSplitColumns_SavesTheBoxesAndTheLookupOption()
         {
+            Set("EZSplit", "UnPivot", "1");
             StartWith(Sheet("List", 6, 3));
-            Do("type CollapseColumns 3", "type CollapseName Quarter Name", "click UnPivot", "click UnPivotLookup");
-            Assert.True(Ran("ezsplitregister.xla!UnPivotSheet"));
+            Do("type CollapseColumns 3", "type CollapseName Quarter Name", "click UnPivot", "click UnPivotLookup", "click PopulateLookup");
+            Assert.True(Ran("ezsplitregister.xla!UnPivotSheet") && Ran("ezsplitregister.xla!PopulateLookup"));
             Assert.Equal("3", Saved("SetColumns"));
             Assert.Equal("Quarter Name", Saved("CatName"));
             Assert.Equal("1", Saved("UnPivotLookup"));
@@ -172,8 +173,9 @@ namespace EZSplit.Tests
         [Fact]
         public void SavedOptions_AreWrittenWhenClicked()
         {
-            StartWith(Sheet("List", 6, 3));
-            Do("click OnAddinRibbon", "click UnSplitCheck", "click NoTable", "click AllValues");
+            StartWith(Sheet("List", 6, 3), Sheet("Note", 6, 3));
+            Do("click OnAddinRibbon", "click UnSplitCheck", "click NoTable", "click AllValues", "sheet Note");
+            Assert.True(Ribbon.group6.Visible);
             Assert.Equal("1", Saved("NoCommandBars"));
             Assert.True(Ran("EZSplitIconMenu"));
             Assert.Equal("1", Saved("UnPivot"));
@@ -183,6 +185,9 @@ namespace EZSplit.Tests
             Do("click OnAddinRibbon", "click UnSplitCheck", "click NoTable");
             Assert.Equal("0", Saved("NoCommandBars"));
             Assert.Equal("0", Saved("UnPivot"));
+            Assert.False(Ribbon.group6.Visible);
+            // A refresh keeps the saved choice.
+            Do("sheet List");
             Assert.False(Ribbon.group6.Visible);
             Assert.Equal("0", Saved("NoTable"));
         }
@@ -196,7 +201,7 @@ namespace EZSplit.Tests
             StartWith(Sheet("List", 6, 3));
             Do("click DeleteFiles", "click ExportData");
 
-            Assert.Equal(new[] { "EZ-Split Add-in has already been uninstalled: To uninstall the Microsoft Excel EZ-Split Ribbon\n\nUse Start >> Control Panel >> Uninstall a Program " },
+            Assert.Equal(Enumerable.Repeat("EZ-Split Add-in has already been uninstalled: To uninstall the Microsoft Excel EZ-Split Ribbon\n\nUse Start >> Control Panel >> Uninstall a Program ", 2),
                 Host.Messages);
             Assert.True(Host.Application.Interactive);
         }
