@@ -326,7 +326,7 @@ namespace EZSplit
             this.SplitValues.OfficeImageId = "ConvertTableToText";
             this.SplitValues.ScreenTip = "Split into Worksheets and Workbooks";
             this.SplitValues.ShowImage = true;
-            this.SplitValues.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.button1_Click);
+            this.SplitValues.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.SplitValues_Click);
             // 
             // SplitValSelect
             // 

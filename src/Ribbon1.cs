@@ -608,7 +608,7 @@ else group6.Visible = false;
         /// isDetail reads it. The split macro runs only when detail rows are visible, and setStatus
         /// follows it so the tab reflects any registration values the macro leaves.
         /// </summary>
-        private void button1_Click(object sender, RibbonControlEventArgs e)
+        private void SplitValues_Click(object sender, RibbonControlEventArgs e)
         {
             Excel.Application xApp;
             object oMissing = System.Reflection.Missing.Value;
