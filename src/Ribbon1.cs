@@ -616,8 +616,8 @@ else group6.Visible = false;
             xApp = Globals.ThisAddIn.Application;
             // The sheet is switched from Features to DemoData before GetLastRow, so the title row
             // and the detail check both come from DemoData.
-            Excel.Worksheet MyActiveWorkbook = (Excel.Worksheet)xApp.ActiveSheet;
-            if (MyActiveWorkbook.Name == "Features") ExcelHelper.SelectSheet("DemoData");
+            Excel.Worksheet activeSheet = (Excel.Worksheet)xApp.ActiveSheet;
+            if (activeSheet.Name == "Features") ExcelHelper.SelectSheet("DemoData");
 
             GetLastRow();
             if (isDetail() == false)
@@ -838,10 +838,10 @@ private void ExportData_Click(object sender, RibbonControlEventArgs e)
             Excel.Application xApp;
             object oMissing = System.Reflection.Missing.Value;
             xApp = Globals.ThisAddIn.Application;
-            Excel.Worksheet MyActiveWorkbook = (Excel.Worksheet)xApp.ActiveSheet;
+            Excel.Worksheet activeSheet = (Excel.Worksheet)xApp.ActiveSheet;
             string msg;
             
-            if (MyActiveWorkbook.Name == "Features") ExcelHelper.SelectSheet("DemoData");
+            if (activeSheet.Name == "Features") ExcelHelper.SelectSheet("DemoData");
             GetLastRow();
             msg = "Mult-Value Splitting works with Lists \nbeginning in Cell A1";
             if (RowStart > 1)
@@ -1217,8 +1217,8 @@ public void SetToolTips()
             {
                 MsgUninstall();
             }
-            Excel.Worksheet MyActiveWorkbook = (Excel.Worksheet)xApp.ActiveSheet;
-            SheetChange(MyActiveWorkbook);
+            Excel.Worksheet activeSheet = (Excel.Worksheet)xApp.ActiveSheet;
+            SheetChange(activeSheet);
             xApp.ScreenUpdating = true;
         }
 
