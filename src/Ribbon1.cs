@@ -84,7 +84,6 @@ public void SetLite() {
 /// </summary>
 public bool IsEditing()
         {
-            bool BadFormula;
             // The probe is skipped when interaction is already off, because setting it false and
             // then back to true would switch interaction on behind the caller's back.
             if (Globals.ThisAddIn.Application.Interactive == false)
@@ -107,8 +106,7 @@ public bool IsEditing()
                  // Interaction must be restored straight away; without this write the user would
                  // be locked out of the workbook after every check that finds no edit mode.
                  Globals.ThisAddIn.Application.Interactive = true; //clear error
-                BadFormula = false;
-                return BadFormula;
+                return false;
 
             }
             catch
