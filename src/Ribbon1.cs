@@ -472,19 +472,19 @@ else group6.Visible = false;
             int lastRow;
             int lastColumn;
 
-            bool dis = false;
+            bool enabled = false;
 
             outlineLevel = ExcelHelper.GetOutLineLevel(RowStart + 1);
             lastRow = ExcelHelper.getLastRow();
             lastColumn = ExcelHelper.getLastColumn();
-            if (outlineLevel == 1 && lastRow > 2 && lastColumn > 1) { dis = true; }
+            if (outlineLevel == 1 && lastRow > 2 && lastColumn > 1) { enabled = true; }
 
-            SplitColumns.Enabled = dis;
-            SpreadCols.Enabled = dis;
-            SplitStrings.Enabled = dis;
-            DataAboveAll.Enabled = dis;
-            DataAboveColumn.Enabled = dis;
-            SplitValSelect.Enabled = dis;
+            SplitColumns.Enabled = enabled;
+            SpreadCols.Enabled = enabled;
+            SplitStrings.Enabled = enabled;
+            DataAboveAll.Enabled = enabled;
+            DataAboveColumn.Enabled = enabled;
+            SplitValSelect.Enabled = enabled;
 
         }
         /// <summary>
