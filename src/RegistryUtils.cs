@@ -24,11 +24,11 @@ namespace EZSplit
         /// <summary>A value of the add-in's own key.</summary>
         public static string ReadRegKey(string name)
         {
-            return ReadRegKy(AddInName, name);
+            return ReadRegKey(AddInName, name);
         }
 
         /// <summary>A value of the key of the vendor's add-in app; "" is the vendor key itself.</summary>
-        public static string ReadRegKy(string app, string name)
+        public static string ReadRegKey(string app, string name)
         {
             using (RegistryKey key = hive.OpenSubKey(app == "" ? VendorKey : VendorKey + "\\" + app))
             {

@@ -169,9 +169,9 @@ private void MsgUninstall() {
             // macro that turned them off cannot leave Excel in that state.
             xApp.EnableEvents = true;
             xApp.ScreenUpdating = true;
-            // The folder comes from ReadRegKy rather than ReadRegKey. With an empty or null folder
-            // the concatenation still yields a path that starts with the backslash.
-            string xFolder = RegistryUtils.ReadRegKy("", "StartUpExcel");
+            // The folder is read from the vendor key, not the add-in's own. With an empty or null
+            // folder the concatenation still yields a path that starts with the backslash.
+            string xFolder = RegistryUtils.ReadRegKey("", "StartUpExcel");
             string xFile = xFolder + "\\" + XLA + ".xla";
 
             //Connect to the xla Add-in
@@ -329,7 +329,7 @@ private void MsgUninstall() {
             if (ms != "Registered"  || !isLite)
 
             {
-            if ((RegistryUtils.ReadRegKy("EZFormat", "Status") != null)) ms = RegistryUtils.ReadRegKy("EZFormat", "Status");
+            if ((RegistryUtils.ReadRegKey("EZFormat", "Status") != null)) ms = RegistryUtils.ReadRegKey("EZFormat", "Status");
          
             RegisterNow.Visible = true;
             }
